@@ -1,0 +1,21 @@
+using UnityEngine;
+
+/// <summary>
+/// On Android, holding the back key loads the Home scene; other platforms ignore it.
+/// </summary>
+public class goback : MonoBehaviour {
+
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		if (Application.platform == RuntimePlatform.Android){
+			if (Input.GetKey(KeyCode.Escape)){
+				Application.LoadLevel("Home");
+			}
+		}
+	}
+}

@@ -1,0 +1,115 @@
+using UnityEngine;
+using System.Collections;
+
+public class mov3 : MonoBehaviour {
+	public float speed;
+	public GameObject passe;
+	public int modo;
+	public int race_azul;
+	public int score;
+	public float especial;
+	public int combo;
+	public int life;
+	public int idle;
+	public AudioSource acert;
+
+	// Use this for initialization
+	void Start () {
+		speed = gerenciador_dance.veloz;
+
+	}
+	
+	
+	/// <summary>
+	/// Clears the shared idle flag three seconds after a miss, unless a hit clears it sooner.
+	/// </summary>
+	IEnumerator volt() {
+		yield return new WaitForSeconds (3);
+		idle = 0;
+		PlayerPrefs.SetInt ("idle", idle);
+	} 
+	
+	/// <summary>
+	/// A note entering the miss zone resets combo, costs 80 life and adds one to especial.
+	/// </summary>
+	void OnTriggerEnter2D (Collider2D other){
+		
+		if (other.tag == "passou") {
+			
+			Destroy (passe);
+			combo = 0;
+			PlayerPrefs.SetInt ("combo", combo);
+			
+			especial++;
+			PlayerPrefs.SetFloat ("especial", especial);
+			
+			life = life - 80;
+			PlayerPrefs.SetInt("life", life);
+			
+			idle = 2;
+			PlayerPrefs.SetInt ("idle", idle);
+			
+			StartCoroutine(volt());
+		}
+		
+		// A hit only counts while the blue button state reads 2.
+		if (other.tag == "bazul" && race_azul == 2) {
+			
+			Destroy (passe);
+			score = score + 2;
+			PlayerPrefs.SetInt ("score", score);
+			
+			especial = especial - 1;
+			PlayerPrefs.SetFloat ("especial", especial);
+
+			combo++;
+			PlayerPrefs.SetInt ("combo", combo);			
+
+			idle = 0;
+			PlayerPrefs.SetInt ("idle", idle);
+
+			acert.GetComponent<AudioSource>().Play();
+		}		
+	}
+
+	/// <summary>
+	/// Scores every physics step the overlap lasts, so a held button can repeat the reward.
+	/// </summary>
+	void OnTriggerStay2D (Collider2D other){
+		
+		
+		if (other.tag == "bazul" && race_azul == 2) {
+			
+			Destroy (passe);
+			score = score + 2;
+			PlayerPrefs.SetInt ("score", score);
+			
+			especial = especial - 1;
+			PlayerPrefs.SetFloat ("especial", especial);
+
+			combo++;
+			PlayerPrefs.SetInt ("combo", combo);			
+			
+			
+		}		
+	}
+	
+	// Update is called once per frame
+	void Update () {
+
+		// Shared values are reloaded from PlayerPrefs each frame so all lanes see one total.
+		life = PlayerPrefs.GetInt ("life");
+		speed = gerenciador_dance.veloz;
+		combo = PlayerPrefs.GetInt ("combo");
+
+		race_azul = butazul.pode;
+
+		especial = PlayerPrefs.GetFloat("especial");
+		score = PlayerPrefs.GetInt ("score");
+
+		// Falls at twice veloz per second.
+		passe.transform.position -= Vector3.up * speed * 2 * Time.deltaTime;
+		
+		
+	}
+}
