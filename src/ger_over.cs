@@ -30,7 +30,9 @@ public class ger_over : MonoBehaviour {
 		// PlayerPrefs.GetInt returns 0 for a missing key, so an empty save shows all zeros.
 		// Reading every frame picks up changes made elsewhere.
 		score = PlayerPrefs.GetInt("score");
-		highscore = PlayerPrefs.GetInt("high");
+		// The round stores the best score per difficulty and song, e.g. "high_med3".
+		music = PlayerPrefs.GetInt("music");
+		highscore = PlayerPrefs.GetInt(new string[] { "", "high_ama", "high_med", "high_exp" }[PlayerPrefs.GetInt("dificuldade")] + music);
 	    // The popularity value is stored under the "life" key.
 	    popularidade = PlayerPrefs.GetInt("life");	
 		

@@ -288,7 +288,7 @@ public class GameTests
     }
 
     [Fact]
-    public void RoundEnd_LifeAtZeroOpensGameover_AndStoresLifeAndBest()
+    public void RoundEnd_LifeAtZeroOpensGameover_WhichShowsTheSongsBest()
     {
         PlayerPrefs.SetInt("music", 3);
         PlayerPrefs.SetInt("dificuldade", 2);
@@ -302,6 +302,7 @@ public class GameTests
         Assert.Equal("gameover", Engine.Scene);
         Assert.Equal(0, PlayerPrefs.GetInt("pop_med3"));
         Assert.Equal(2, PlayerPrefs.GetInt("high_med3"));
+        Assert.Equal("2", Text("high"));
     }
 
     [Fact]
