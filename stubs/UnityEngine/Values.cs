@@ -47,7 +47,7 @@ namespace UnityEngine
         static readonly System.Random numbers = new System.Random();
 
         /// <summary>A whole number from min up to, not including, max.</summary>
-        public static int Range(int min, int max) => max <= min ? min : numbers.Next(min, max);
+        public static int Range(int min, int max) => numbers.Next(min, max);
 
         /// <summary>A number from min to max, both included.</summary>
         public static float Range(float min, float max) => min + (max - min) * numbers.Next(0x1000001) / 0x1000000;
