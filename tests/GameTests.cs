@@ -19,6 +19,7 @@ public class GameTests
     public GameTests()
     {
         PlayerPrefs.DeleteAll();
+        butverde.pode = butvermelho.pode = butazul.pode = butamarelo.pode = butlaranja.pode = butrosa.pode = 0;
         Engine.Quitting = false;
         Scenes.Register();
     }
