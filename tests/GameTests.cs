@@ -196,21 +196,20 @@ public class GameTests
         Assert.Equal("idle_dance", Obj("char3").GetComponent<Animation>().playing);
         var lanes = new HashSet<string>();
         var fell = false;
-        bool Watch(bool stop)
+        void Watch()
         {
             foreach (var note in Notes())
             {
                 lanes.Add(note.tag);
                 fell |= note.transform.position.y < 600;
             }
-            return stop;
         }
-        Play(100, () => Watch(round.acelerator == 31));
+        Play(100, () => { Watch(); return round.acelerator == 31; });
         Assert.Equal(321, gerenciador_dance.veloz);
         Assert.True(Obj("BeatMarker1").active);
         Assert.InRange(round.speed_passe, 0.4f, 0.7f);
         Assert.StartsWith("1 : ", Text("min"));
-        Play(100, () => Watch(false) || lanes.Count == 4);
+        Play(100, () => { Watch(); return lanes.Count == 4; });
         Assert.Equal(new[] { "amarelo", "azul", "verde", "vermelho" }, lanes.OrderBy(l => l));
         Assert.True(fell);
     }
