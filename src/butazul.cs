@@ -26,9 +26,11 @@ public class butazul : MonoBehaviour {
 	{
 	 // Runs every physics step while overlapping; any other tag clears the flag.
 	 if (other.tag == "azul") {
-	 		teste_azul = 2;
+	 		if (teste_azul != 2) {
 			acert.GetComponent<AudioSource>().Play();	
 			HitAnimation.GetComponent<Animation>().Play("b1");
+		}
+		teste_azul = 2;
 	 }
 	else{
 		teste_azul = 0;	
@@ -61,7 +63,8 @@ public void chamar(){
 		if (teste_azul == 2)
 		{
 			pode = 2;
-			StartCoroutine(zerar());
+			StopCoroutine("zerar");
+			StartCoroutine("zerar");
 			StartCoroutine(zerar2());
 			efeito.SetActive(true);
 		}

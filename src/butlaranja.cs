@@ -61,7 +61,8 @@ public class butlaranja : MonoBehaviour
 
             // pode is static and shared by every instance; zerar clears it 0.3 seconds later.
             pode = 2;
-            StartCoroutine(zerar());
+            StopCoroutine("zerar");
+            StartCoroutine("zerar");
 
         }
     }

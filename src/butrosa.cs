@@ -27,7 +27,7 @@ public class butrosa : MonoBehaviour {
 	}
 void OnTriggerEnter2D(Collider2D other)
 	{
-	 // Unlike the other buttons, sound and animation fire once on entry, not every physics step
+	 // As with the other buttons, sound and animation fire once on entry, not every physics step
 	 // while overlapping.
 	 if (other.tag == "rosa") {
 	   	teste_vermelho = 2;
@@ -62,7 +62,8 @@ public void chamar(){
 		if (teste_vermelho == 2)
 		{
 			pode = 2;
-			StartCoroutine(zerar());
+			StopCoroutine("zerar");
+			StartCoroutine("zerar");
 		}
 }
 public void Disarm(){

@@ -21,12 +21,14 @@ public class butverde : MonoBehaviour {
 
 	void OnTriggerStay2D(Collider2D other)
 	{
-	 // Runs every physics step while overlapping, so sound and animation restart each step; any
-	 // other tag clears the flag.
+	 // Runs every physics step while overlapping; sound and animation start on the first step
+	 // only. Any other tag clears the flag.
 	 if (other.tag == "verde") {
-	 		teste_verde = 2;
+	 		if (teste_verde != 2) {
 			acert.GetComponent<AudioSource>().Play();	
 			HitAnimation.GetComponent<Animation>().Play("b1");
+		}
+		teste_verde = 2;
 	 }
 	else{
 		teste_verde = 0;	
@@ -66,7 +68,8 @@ public void chamar(){
 		if (teste_verde == 2)
 		{
 			pode = 2;
-StartCoroutine(zerar());
+StopCoroutine("zerar");
+StartCoroutine("zerar");
 		StartCoroutine(zerar2());
 			efeito.SetActive(true);
 		}

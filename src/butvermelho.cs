@@ -24,9 +24,11 @@ public class butvermelho : MonoBehaviour {
 	void OnTriggerStay2D(Collider2D other)
 	{
 	 if (other.tag == "vermelho") {
-	   	teste_vermelho = 2;
+	   	if (teste_vermelho != 2) {
 	  	acert.GetComponent<AudioSource>().Play();
 		HitAnimation.GetComponent<Animation>().Play("b1");
+		}
+		teste_vermelho = 2;
 		}
 		else{
 			teste_vermelho = 0;
@@ -49,7 +51,8 @@ public void chamar(){
 			
 			pode = 2;
 			efeito.SetActive(true);
-			StartCoroutine(zerar());
+			StopCoroutine("zerar");
+			StartCoroutine("zerar");
 			// Clearing the flag after 1 s stops a held overlap scoring twice, until the next
 			// physics step sets it again.
 			StartCoroutine(zerar2());

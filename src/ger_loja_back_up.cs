@@ -417,11 +417,12 @@ public class ger_loja_back_up : MonoBehaviour
 
 		if(block9 == 2)
 		{
-			// This branch only saves the index and recolours the labels. It leaves music_name2,
-			// nivel_mus2 and the visibility of music_name and nivel_mus as they were, so text from
-			// an earlier locked-song click stays on screen.
 			musica = 9; 
 			PlayerPrefs.SetInt("music", musica);
+			music_name2.text = string.Empty;
+			nivel_mus2.text = string.Empty;
+			music_name.gameObject.SetActive(true);
+			nivel_mus.gameObject.SetActive(true);
 			MusicLabel9.text = "Selected"; MusicLabel9.color = new Color32(30, 255, 0, 255);
 			MusicLabel1.text = "Select"; MusicLabel1.color = new Color32(255, 90, 0, 255);
 			MusicLabel2.text = "Select"; MusicLabel2.color = new Color32(255, 90, 0, 255);

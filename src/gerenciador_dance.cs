@@ -262,7 +262,7 @@ public class gerenciador_dance : MonoBehaviour {
         // cannot fire twice.
         acelerator++;
         // passagem_de_passes counts steps since the last move change. Each stage uses its own
-        // threshold (20, 27, 32, 38), so moves change less often as the round goes on.
+        // threshold (20, 27, 29, 38), so moves change less often as the round goes on.
         passagem_de_passes++;
         if (acelerator < 20 && passagem_de_passes>=20)
         {
@@ -432,12 +432,12 @@ public class gerenciador_dance : MonoBehaviour {
         // Stage 2: shorter gaps, new tempo values, the second beat marker, and a small life bonus.
         if (acelerator == 60)
         {
-            if (passagem_de_passes >= 32)
+            if (passagem_de_passes >= 29)
             {
                 passagem_de_passes = 0;
                 passes = Random.Range(1, 22);
             }
-			audio1in = Random.Range(1, 7);
+			audio1in = Random.Range(1, 9);
             
 			if (music == 1) {
 				if (dificuldade == 1) {
@@ -591,7 +591,7 @@ public class gerenciador_dance : MonoBehaviour {
                 passagem_de_passes = 0;
                 passes = Random.Range(1, 22);
             }
-			audio1in = Random.Range(1, 7);
+			audio1in = Random.Range(1, 9);
 		    
 			if (music == 1) {
 				if (dificuldade == 1) {
@@ -884,13 +884,14 @@ public class gerenciador_dance : MonoBehaviour {
     // Update is called once per frame
     void Update()
 	{
-        // While any flash light is active, brilhogeral is turned on again and a new 0.6 s turn-off
-        // coroutine starts every frame. The glow therefore stays lit until the flashes end.
+        // While any flash light is active, brilhogeral is turned on again and its one 0.6 s turn-off
+        // coroutine starts over every frame, so the glow stays lit until 0.6 s after the flashes end.
         if (FlashLight1.gameObject.active)
         {
             FlashGlow1.SetActive(true);
             brilhogeral.SetActive(true);
-            StartCoroutine(deslig1());
+            StopCoroutine("deslig1");
+            StartCoroutine("deslig1");
 
         }
         else
@@ -903,7 +904,8 @@ public class gerenciador_dance : MonoBehaviour {
         {
             brilhogeral.SetActive(true);
             FlashGlow2.SetActive(true);
-            StartCoroutine(deslig1());
+            StopCoroutine("deslig1");
+            StartCoroutine("deslig1");
 
         }
         else
@@ -916,7 +918,8 @@ public class gerenciador_dance : MonoBehaviour {
         {
             brilhogeral.SetActive(true);
             FlashGlow3.SetActive(true);
-            StartCoroutine(deslig1());
+            StopCoroutine("deslig1");
+            StartCoroutine("deslig1");
 
         }
         else
@@ -929,7 +932,8 @@ public class gerenciador_dance : MonoBehaviour {
         {
             brilhogeral.SetActive(true);
             FlashGlow4.SetActive(true);
-            StartCoroutine(deslig1());
+            StopCoroutine("deslig1");
+            StartCoroutine("deslig1");
 
         }
         else

@@ -39,29 +39,29 @@ public class mov4 : MonoBehaviour {
 			combo = 0;
 			PlayerPrefs.SetInt ("combo", combo);
 			
-			especial++;
+			especial = PlayerPrefs.GetFloat("especial") + 1;
 			PlayerPrefs.SetFloat ("especial", especial);
 			
-			life = life - 80;
+			life = PlayerPrefs.GetInt("life") - 80;
 			PlayerPrefs.SetInt("life", life);
 			
 			idle = 2;
 			PlayerPrefs.SetInt ("idle", idle);
 
-			StartCoroutine(volt());
+			FindObjectOfType<gerenciador_dance>().StartCoroutine(volt());
 		}
 		
 		// A hit only counts while the yellow button state reads 2.
 		if (other.tag == "bamarelo" && race_amarelo == 2) {
 			
 			Destroy (passe);
-			score = score + 2;
+			score = PlayerPrefs.GetInt("score") + 2;
 			PlayerPrefs.SetInt ("score", score);
 			
-			especial = especial - 1;
+			especial = PlayerPrefs.GetFloat("especial") - 1;
 			PlayerPrefs.SetFloat ("especial", especial);
 			
-			combo++;
+			combo = PlayerPrefs.GetInt("combo") + 1;
 			PlayerPrefs.SetInt ("combo", combo);			
 			
 			idle = 0;
@@ -80,13 +80,13 @@ public class mov4 : MonoBehaviour {
 		if (other.tag == "bamarelo" && race_amarelo == 2) {
 			
 			Destroy (passe);
-			score = score + 2;
+			score = PlayerPrefs.GetInt("score") + 2;
 			PlayerPrefs.SetInt ("score", score);
 			
-			especial = especial - 1;
+			especial = PlayerPrefs.GetFloat("especial") - 1;
 			PlayerPrefs.SetFloat ("especial", especial);
 
-			combo++;
+			combo = PlayerPrefs.GetInt("combo") + 1;
 			PlayerPrefs.SetInt ("combo", combo);			
 			
 			

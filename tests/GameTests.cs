@@ -224,6 +224,12 @@ public class GameTests
         Assert.Equal(4, PlayerPrefs.GetInt("combo"));
         Assert.Equal(36, PlayerPrefs.GetFloat("especial"));
         Assert.Equal(1000, PlayerPrefs.GetInt("life"));
+        // Two lanes hit in the same physics step both count.
+        Drop(0, 150);
+        Drop(1, 150);
+        Play(1, () => Notes().Count == 0);
+        Assert.Equal(12, PlayerPrefs.GetInt("score"));
+        Assert.Equal(6, PlayerPrefs.GetInt("combo"));
         Engine.Frame();
         Tap("butamarelo.chamar");
         Assert.Equal(990, PlayerPrefs.GetInt("life"));

@@ -1,5 +1,6 @@
 // Stand-in for the Unity engine: components and the built-in ones the scripts use.
 using System.Collections;
+using System.Reflection;
 
 namespace UnityEngine
 {
@@ -25,6 +26,13 @@ namespace UnityEngine
         internal bool started;
 
         public void StartCoroutine(IEnumerator routine) => Engine.StartCoroutine(this, routine);
+
+        /// <summary>Starts the behaviour's iterator method of that name.</summary>
+        public void StartCoroutine(string methodName) =>
+            StartCoroutine((IEnumerator)GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).Invoke(this, null));
+
+        /// <summary>Drops the behaviour's waiting routines made by the iterator method of that name.</summary>
+        public void StopCoroutine(string methodName) => Engine.StopCoroutine(this, methodName);
     }
 
     /// <summary>Play records the sound under its object's name, so the start can show it.</summary>

@@ -87,6 +87,9 @@ namespace UnityEngine
         /// <summary>Runs the routine at once up to its first yield.</summary>
         internal static void StartCoroutine(MonoBehaviour owner, IEnumerator body) => Resume(owner, body);
 
+        internal static void StopCoroutine(MonoBehaviour owner, string method) =>
+            routines.RemoveAll(r => r.owner == owner && r.body.GetType().Name.StartsWith("<" + method + ">"));
+
         static void Resume(MonoBehaviour owner, IEnumerator body)
         {
             if (!body.MoveNext()) return;

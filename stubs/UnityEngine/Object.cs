@@ -1,5 +1,6 @@
 // Stand-in for the Unity engine: the base of every engine object, with Instantiate and Destroy.
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 
 namespace UnityEngine
@@ -41,6 +42,10 @@ namespace UnityEngine
             copy.transform.rotation = rotation;
             return copy;
         }
+
+        /// <summary>The first component of that type on an active object of the running scene.</summary>
+        public static T FindObjectOfType<T>() where T : Object =>
+            Engine.Objects.Where(o => o.active).SelectMany(o => o.components).OfType<T>().FirstOrDefault();
 
         /// <summary>Takes the object out of the scene at the end of the frame.</summary>
         public static void Destroy(Object obj)
