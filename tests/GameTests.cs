@@ -9,8 +9,8 @@ using Xunit;
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 /// <summary>
-/// Each job through the start's scenes: load a scene by name, tap the bound methods as the start
-/// does, run frames, read the scene's objects and PlayerPrefs.
+/// Plays the game through the start's scenes: load a scene by name, tap the bound methods as the
+/// start does, run frames, read the scene's objects and PlayerPrefs.
 /// </summary>
 public class GameTests
 {
