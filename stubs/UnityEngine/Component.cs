@@ -1,6 +1,5 @@
 // Stand-in for the Unity engine: components and the built-in ones the scripts use.
 using System.Collections;
-using System.Reflection;
 
 namespace UnityEngine
 {
@@ -28,8 +27,7 @@ namespace UnityEngine
         public void StartCoroutine(IEnumerator routine) => Engine.StartCoroutine(this, routine);
 
         /// <summary>Starts the behaviour's iterator method of that name.</summary>
-        public void StartCoroutine(string methodName) =>
-            StartCoroutine((IEnumerator)GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).Invoke(this, null));
+        public void StartCoroutine(string methodName) => StartCoroutine((IEnumerator)Engine.Send(this, methodName));
 
         /// <summary>Drops the behaviour's waiting routines made by the iterator method of that name.</summary>
         public void StopCoroutine(string methodName) => Engine.StopCoroutine(this, methodName);

@@ -132,13 +132,16 @@ namespace UnityEngine
                 Send(behaviour, message, other);
         }
 
-        /// <summary>Calls the behaviour's method of that name, private or public, if it has one.</summary>
-        static void Send(MonoBehaviour behaviour, string message, params object[] arguments)
+        /// <summary>
+        /// Calls the behaviour's method of that name, private or public, if it has one, and returns
+        /// what it returns.
+        /// </summary>
+        internal static object Send(MonoBehaviour behaviour, string message, params object[] arguments)
         {
             var key = (behaviour.GetType(), message);
             if (!messages.TryGetValue(key, out var method))
                 messages[key] = method = key.Item1.GetMethod(message, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-            method?.Invoke(behaviour, BindingFlags.DoNotWrapExceptions, null, arguments, null);
+            return method?.Invoke(behaviour, BindingFlags.DoNotWrapExceptions, null, arguments, null);
         }
     }
 }
